@@ -1,0 +1,10 @@
+namespace BaldursGateHotkeyScriptGenerator
+{
+    public enum DefaultScript
+    {
+        None,
+        Attack,
+        Ranged,
+        Passive
+    }
+}
