@@ -262,11 +262,11 @@ namespace BaldursGateHotkeyScriptGenerator
 
             Process process = new Process();
             process.StartInfo.FileName = "cmd.exe";
-            process.StartInfo.WorkingDirectory = Application.StartupPath + "\\ScriptCompiler\\";
+            process.StartInfo.WorkingDirectory = Application.StartupPath + "/ScriptCompiler/";
             // cmd /c runs AICompile with the ScriptCompiler folder as working directory, so the
             // relative source, errors and compiled paths resolve there. WaitForExit blocks the UI
             // until the compiler finishes.
-            process.StartInfo.Arguments = "/c AICompile FILE source\\output.baf errors\\output.err compiled\\output.BS";
+            process.StartInfo.Arguments = "/c AICompile FILE source/output.baf errors/output.err compiled/output.BS";
             process.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
             process.Start();
             process.WaitForExit();
