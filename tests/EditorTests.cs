@@ -29,7 +29,6 @@ public class EditorTests : GameFolder
         }
 
         File.Delete(Path.Combine(game, "Baldur.exe"));
-        Console.Error.WriteLine("DBG " + File.Exists("../Baldur.exe") + " " + Directory.GetCurrentDirectory() + " " + Application.OpenForms.Count);
         using (Ui.Answer(b => box = Ui.Read(b)))
         using (HotkeyEditorForm form = Ui.Start())
         {
