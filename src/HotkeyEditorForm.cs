@@ -270,6 +270,7 @@ namespace BaldursGateHotkeyScriptGenerator
             process.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
             process.Start();
             process.WaitForExit();
+            process.Dispose();
 
             string err = File.ReadAllText(Application.StartupPath + "/ScriptCompiler/errors/output.err");
             // Any text in the error file counts as failure. The copies below never run in that
@@ -282,7 +283,7 @@ namespace BaldursGateHotkeyScriptGenerator
             // File.Copy without overwrite throws if the target exists, so the old file is deleted
             // first. File.Delete does nothing when the file is absent. The trimmed script name
             // becomes the file name.
-            File.Delete(Application.StartupPath + "/CompiledScripts/" + hotkeyScript.scriptName.Trim() + ".BS");
+            File.Delete("CompiledScripts/" + hotkeyScript.scriptName.Trim() + ".BS");
             File.Copy(Application.StartupPath + "/ScriptCompiler/compiled/output.BS", "CompiledScripts/" + hotkeyScript.scriptName.Trim() + ".BS");
             // The same compiled file is also placed in the game's scripts folder when that folder
             // was found at startup.
