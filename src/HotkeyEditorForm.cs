@@ -1,4 +1,3 @@
-using BaldursGateHotkeyScriptGenerator;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -55,7 +54,6 @@ namespace BaldursGateHotkeyScriptGenerator
             currentScript = new HotkeyScript("Default");
 
             keyButtons = new Dictionary<string, KeyButton>();
-            KeyButton btn;
 
             foreach (var key in listHotkeys.Keys)
             {
@@ -64,7 +62,7 @@ namespace BaldursGateHotkeyScriptGenerator
                 {
                     // Every button is bound to this first script. UpdateUI rebinds them whenever
                     // currentScript is replaced.
-                    btn = new KeyButton(currentScript, key);
+                    KeyButton btn = new KeyButton(currentScript, key);
                     keyButtons.Add(key, btn);
                     btn.Click += KeyButton_Click;
                     this.panel_keyboard.Controls.Add(btn);
@@ -240,11 +238,9 @@ namespace BaldursGateHotkeyScriptGenerator
             // Only the second space-separated token of each line is used as the spell ID. For
             // example, "12 SOME_SPELL" gives "SOME_SPELL". Lines without a space are skipped, and
             // a repeated ID is kept once.
-            string[] lines = File.ReadLines("ScriptCompiler/Spell.ids").ToArray();
-            string[] splitArr;
-            foreach(string s in lines)
+            foreach(string s in File.ReadLines("ScriptCompiler/Spell.ids"))
             {
-                splitArr = s.Split(' ');
+                string[] splitArr = s.Split(' ');
                 if(splitArr.Length > 1)
                 {
                     if (!listSpellIDs.Keys.Contains(splitArr[1].Trim()))
