@@ -69,18 +69,12 @@ namespace BaldursGateHotkeyScriptGenerator
                 }
             }
 
-            ToolTip toolTip1 = new ToolTip();
-            toolTip1.SetToolTip(this.rad_default_none, "No default AI. Party member will not do anything without a direct command.");
-
-            ToolTip toolTip2 = new ToolTip();
-            toolTip2.SetToolTip(this.rad_default_attack, "Basic attack AI. Party member will attack any enemy in sight with whatever weapon they have equipped.");
-
-            ToolTip toolTip3 = new ToolTip();
-            toolTip3.SetToolTip(this.rad_default_ranged, "Ranged-preference AI. Party member will attempt to keep a distance and shoot at enemies with ranged weapons. " +
+            ToolTip toolTip = new ToolTip();
+            toolTip.SetToolTip(this.rad_default_none, "No default AI. Party member will not do anything without a direct command.");
+            toolTip.SetToolTip(this.rad_default_attack, "Basic attack AI. Party member will attack any enemy in sight with whatever weapon they have equipped.");
+            toolTip.SetToolTip(this.rad_default_ranged, "Ranged-preference AI. Party member will attempt to keep a distance and shoot at enemies with ranged weapons. " +
                 "\nWill occasionally attack with melee if enemies get too close.");
-
-            ToolTip toolTip4 = new ToolTip();
-            toolTip4.SetToolTip(this.rad_default_passive, "Passive AI. Party member will only attack enemies that have attacked him or her first.");
+            toolTip.SetToolTip(this.rad_default_passive, "Passive AI. Party member will only attack enemies that have attacked him or her first.");
 
             UpdateUI();
         }
